@@ -104,7 +104,9 @@ namespace AdminTools
         User = 0,
         Operator,
         Administrator,
-        SuperVisor
+        SuperVisor,
+        Undefined,
+        None = Undefined
     }
 
     public enum eSearchOn

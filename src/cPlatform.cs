@@ -6,6 +6,7 @@ namespace AdminTools
     {
         OK = 0,
         FileNotFound,
+        E_USER_TYPE = 10,
     }
 
     #region PlatForm
