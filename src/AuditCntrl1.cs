@@ -803,11 +803,13 @@ namespace AdminTools
         }
 
         /// <summary>
-        /// Hands the whole current status, including the sort column, to the host's setter.
+        /// Hands the core's current status, with this control's sort column, to the setter.
         /// </summary>
         private void SaveCurrStatus()
         {
-            fSetStatus(currStatus);
+            Status status = fGetStatus();
+            status.Column = currStatus.Column;
+            fSetStatus(status);
         }
     }
 }

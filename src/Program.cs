@@ -74,9 +74,9 @@ namespace AdminTools
         private Panel panel3;
         private Label lbVersion;
         /// <summary>
-        /// Only the filter-tab handlers (filter checkboxes, time combos and date/time pickers) set
-        /// this flag. The handlers on the settings tab and the filter text boxes are empty and
-        /// leave it alone.
+        /// Only the filter-tab handlers (filter checkboxes, name text boxes, time combos and
+        /// date/time pickers) set this flag. The handlers on the settings tab are empty and leave
+        /// it alone.
         /// </summary>
         public Boolean IsChange;
         private ImageList imgList;
@@ -170,16 +170,14 @@ namespace AdminTools
                 rdBtbManualDelete.Checked = true;
             }
 
-            // Save flags are loaded only for SuperVisor and Administrator. For other roles the
-            // boxes keep their designer state and are disabled further down.
-            if (currStatus.UserType == eUserType.SuperVisor || currStatus.UserType == eUserType.Administrator)
+            // Save flags are loaded for every role, so OK writes them back unchanged for the roles
+            // whose boxes are disabled further down.
             {
                 chkBxErrors.Checked = currStatus.SaveError;
                 chkBxWarning.Checked = currStatus.SaveWarning;
                 chkBxInformation.Checked = currStatus.SaveInformation;
             }
 
-            if (currStatus.UserType == eUserType.SuperVisor || currStatus.UserType == eUserType.Administrator)
             {
                 chkBxOperator.Checked = currStatus.SaveOperator;
                 chkBxUser.Checked = currStatus.SaveUser;
@@ -778,17 +776,17 @@ namespace AdminTools
 
         private void txtBxFilterActionName_TextChanged(object sender, EventArgs e)
         {
-
+            IsChange = true;
         }
 
         private void txtBxFilterResultName_TextChanged(object sender, EventArgs e)
         {
-
+            IsChange = true;
         }
 
         private void txtBxFilterUserName_TextChanged(object sender, EventArgs e)
         {
-
+            IsChange = true;
         }
 
         private void dtPickerStartDay_ValueChanged(object sender, EventArgs e)

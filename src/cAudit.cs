@@ -67,8 +67,8 @@ namespace AdminTools
         }
 
         /// <summary>
-        /// Only 0 to 3 map to eUserType. Any other value returns R_OK without calling Load, so no
-        /// Core or form is built.
+        /// Only 0 to 3 map to eUserType. Any other value returns UserTypeError without calling Load,
+        /// so no Core or form is built.
         /// </summary>
         public int SetUserType(byte Type, string Name, string Pass)
         {
@@ -93,7 +93,7 @@ namespace AdminTools
                     break;
 
                 default:
-                    return Convert.ToInt32(eExternError.R_OK);
+                    return Convert.ToInt32(eExternError.UserTypeError);
             }
 
             // Each accepted call rebuilds Core and the form from the current user type and name.
@@ -104,6 +104,7 @@ namespace AdminTools
 
         public int SetLanguage(uint LanguageID)
         {
+            Language = LanguageID;
             return Convert.ToInt32(eExternError.R_OK);
         }
 
@@ -136,7 +137,7 @@ namespace AdminTools
 
         public void HideControl()
         {
-
+            Frm.Hide();
         }
 
         public delegate int ptrGetCaptionText(byte ModuleType, int CaptionID, IntPtr pTextDesc, uint TextLength, IntPtr pResDesc, uint ResLength);

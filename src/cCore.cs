@@ -137,7 +137,8 @@ namespace AdminTools
 			}
 			
 			// On first run, defaults are written through SaveStatus. The reads below then load
-			// them back, so the registry values are the ones that count in the end.
+			// them back through a key opened after that write, so the registry values are the
+			// ones that count in the end.
 			if (!FRun)
 			{
 				ret.FRun = true;
@@ -180,6 +181,7 @@ namespace AdminTools
 				ret.TabIndex = 0;
 				SaveStatus(ret);
 				ret.Column = 1;
+				RKey = Registry.CurrentUser.CreateSubKey(@"Software\Device managment\Audit");
 			}
 
 			// Each value is read in its own try block, so one unreadable value leaves only its own

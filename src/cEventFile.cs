@@ -67,13 +67,15 @@ namespace AdminTools
                 NewFile.Close();
             }
 
-            // Opening the same device again keeps the current stream and its position.
+            // Opening the same device again keeps the current stream and its position. Another
+            // file starts with its ring position unknown; other cores may share the file.
             if (CurrPath != Path)
             {
                 if (File != null)
                     File.Close();
-                File = FInfo.Open(FileMode.OpenOrCreate);
+                File = FInfo.Open(FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
                 CurrPath = Path;
+                EndPos = -1;
             }
 
             return Errors.OK;
@@ -105,7 +107,7 @@ namespace AdminTools
                 File.Seek(File.Length, SeekOrigin.Begin);
 
             File.Write(Buff, 0, Buff.Length);
-            
+            File.Flush();
         }
 
 
