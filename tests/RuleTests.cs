@@ -125,14 +125,18 @@ namespace AdminTools.Tests
         }
 
         [Fact]
-        public void Settings_CancelStoresNothing_AndAUserOrOperatorCannotChangeTheSaveFlags()
+        public void Settings_CancelFromTheContextMenuStoresNothing_AndAUserOrOperatorCannotChangeTheSaveFlags()
         {
             Login(3);
-            Settings(s =>
+            Form opened = null;
+            Answer(() => Menu("SettingToolStripMenuItem").PerformClick(), dialog =>
             {
-                Find<CheckBox>(s, "chkBxFilterErrors").Checked = false;
-                Find<TextBox>(s, "txtCountEventOnPage").Text = "7";
-            }, ok: false);
+                opened = dialog;
+                Find<CheckBox>(dialog, "chkBxFilterErrors").Checked = false;
+                Find<TextBox>(dialog, "txtCountEventOnPage").Text = "7";
+                Find<Button>(dialog, "btnCancel").PerformClick();
+            });
+            Assert.IsType<Setting>(opened);
             Assert.True(Convert.ToBoolean(Stored("FilterError")));
             Assert.Equal(1000, Stored("CountEventOnPage"));
 
