@@ -181,7 +181,7 @@ namespace AdminTools
 				ret.TabIndex = 0;
 				SaveStatus(ret);
 				ret.Column = 1;
-				RKey = Registry.CurrentUser.CreateSubKey(@"Software\Device managment\Audit");
+				RKey = Registry.CurrentUser.CreateSubKey(Const.REGIST_PATH);
 			}
 
 			// Each value is read in its own try block, so one unreadable value leaves only its own
