@@ -688,11 +688,10 @@ namespace AdminTools
                 eventInfo.UserName = currStatus.UserName;
                 eventInfo.UserType = (byte)currStatus.UserType;
                 lstAction.Items.Clear();
-                fClear();
+                fClear(currSectionID, currPageID, currObjectAddress, currDeviceAdress, currDeviceIdentifier);
                 lstAction.Visible = false;
-                // Order matters. The deletion record is saved after fClear, so it is not written
-                // to the page that is being cleared. The record is filled beforehand from the
-                // stored page fields.
+                // Order matters. The deletion record is saved after fClear, so it lands on the
+                // freshly cleared page. The record is filled beforehand from the stored page fields.
                 fSaveEvent(eventInfo);
                 fLoadTable(0, 0, 0u, 0u, "", Reload: true);
             }

@@ -763,8 +763,9 @@ namespace AdminTools
 		{
 			return IDManager.GetItemDesc(Item, AddInf);
 		}
-		public void Clear()
+		public void Clear(int SectionID, int PageID, uint ObjectAddress, uint DeviceAddress, string DeviceIdentifier)
 		{
+			EventFile.OpenFile(SectionID, PageID, ObjectAddress, DeviceAddress, DeviceIdentifier, false);
 			EventFile.Clear();
 		}
 	}

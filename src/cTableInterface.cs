@@ -2,7 +2,7 @@ using System;
 
 namespace AdminTools
 {
-    public delegate void ptrClear();
+    public delegate void ptrClear(int SectionID, int PageID, UInt32 ObjectAddress, UInt32 DeviceAddress, String DeviceIdentifier);
 
     public delegate string ptrGetItemDesc(int Item, eSearchOn AddInf);
 

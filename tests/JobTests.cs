@@ -156,11 +156,13 @@ namespace AdminTools.Tests
             Save(1, "a", 0);
             Save(1, "b", 1);
             Show(1);
+            Save(2, "other", 2);
             Answer(() => Menu("очиститьToolStripMenuItem").PerformClick(), box => box.DialogResult = DialogResult.Yes);
 
             Assert.Equal(new[] { "Удаление всех записей на странице" }, Column(2));
             Assert.Equal(new[] { "Предупреждение" }, Column(0));
             Assert.Equal(28, new FileInfo(PageFile(1)).Length);
+            Assert.Equal(new[] { "other" }, Show(2));
         }
 
         [Fact]
