@@ -172,17 +172,13 @@ namespace AdminTools
 
             // Save flags are loaded for every role, so OK writes them back unchanged for the roles
             // whose boxes are disabled further down.
-            {
-                chkBxErrors.Checked = currStatus.SaveError;
-                chkBxWarning.Checked = currStatus.SaveWarning;
-                chkBxInformation.Checked = currStatus.SaveInformation;
-            }
+            chkBxErrors.Checked = currStatus.SaveError;
+            chkBxWarning.Checked = currStatus.SaveWarning;
+            chkBxInformation.Checked = currStatus.SaveInformation;
 
-            {
-                chkBxOperator.Checked = currStatus.SaveOperator;
-                chkBxUser.Checked = currStatus.SaveUser;
-                chkBxAdministrator.Checked = currStatus.SaveAdministrator;
-            }
+            chkBxOperator.Checked = currStatus.SaveOperator;
+            chkBxUser.Checked = currStatus.SaveUser;
+            chkBxAdministrator.Checked = currStatus.SaveAdministrator;
 
             // Only a SuperVisor sees the stored SaveSuperVisor value; every other role gets the
             // box unchecked.
