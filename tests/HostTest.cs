@@ -14,7 +14,8 @@ namespace AdminTools.Tests
 {
     /// <summary>
     /// Does the host's part for each test: a shown form as ParentControl, a caption callback that
-    /// lets the built-in texts show, and a fresh registry key and page store.
+    /// lets the built-in texts show, and a fresh registry key and page store. The key is removed again
+    /// when the test ends, so that a later start finds the settings of a fresh account.
     /// </summary>
     public abstract class HostTest : IDisposable
     {
@@ -39,6 +40,7 @@ namespace AdminTools.Tests
         public void Dispose()
         {
             Host.Dispose();
+            Registry.CurrentUser.DeleteSubKeyTree(Key, false);
         }
 
         protected AuditCntrl1 Login(byte role, string name = "boss")
