@@ -580,6 +580,7 @@ namespace AdminTools
             {
                 fLoadTable(0, 0, 0u, 0u, "", Reload: true);
             }
+            setting.Dispose();
         }
 
         private void поТипуToolStripMenuItem_Click(object sender, EventArgs e)
@@ -744,6 +745,7 @@ namespace AdminTools
             {
                 fLoadTable(0, 0, 0u, 0u, "", Reload: true);
             }
+            setting.Dispose();
         }
 
         private void ToolStripUp_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

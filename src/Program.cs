@@ -542,8 +542,8 @@ namespace AdminTools
         }
 
         /// <summary>
-        /// Copies every control back into currStatus, hands it to fSetStatus and closes. Cancel
-        /// closes without calling fSetStatus.
+        /// Copies the controls back into currStatus, the role-bound ones only for their roles,
+        /// hands it to fSetStatus and closes. Cancel closes without calling fSetStatus.
         /// </summary>
         private void btnOk_Click(object sender, EventArgs e)
         {
@@ -565,11 +565,22 @@ namespace AdminTools
                 currStatus.CountEventOnPage = -1;
             }
 
-            currStatus.FilterAdministrator = chkBxFilterAdministrator.Checked;
+            // A role filter is written only for the roles that Setting_Load loads it for, so a
+            // lower role's OK keeps the stored value of a filter it was not shown.
+            if ((currStatus.UserType == eUserType.Administrator) || (currStatus.UserType == eUserType.SuperVisor))
+            {
+                currStatus.FilterAdministrator = chkBxFilterAdministrator.Checked;
+            }
             currStatus.FilterError = chkBxFilterErrors.Checked;
             currStatus.FilterInformation = chkBxFilterInformation.Checked;
-            currStatus.FilterOperator = chkBxFilterOperator.Checked;
-            currStatus.FilterSuperVisor = chkBxFilterSuperVisor.Checked;
+            if ((currStatus.UserType == eUserType.Operator) || (currStatus.UserType == eUserType.Administrator) || (currStatus.UserType == eUserType.SuperVisor))
+            {
+                currStatus.FilterOperator = chkBxFilterOperator.Checked;
+            }
+            if ((currStatus.UserType == eUserType.SuperVisor))
+            {
+                currStatus.FilterSuperVisor = chkBxFilterSuperVisor.Checked;
+            }
             currStatus.FilterUser = chkBxFilterUser.Checked;
             currStatus.FilterWarning = chkBxFilterWarning.Checked;
 

@@ -129,6 +129,9 @@ namespace AdminTools
             fSaveEvent = new ptrSaveEvent(Core.SaveEvent);
             fClear = new ptrClear(Core.Clear);
 
+                // The previous user's control is released, which also takes it out of its parent.
+                if (Frm != null)
+                    Frm.Dispose();
                 // ParentControl here is the public field, which may differ from the control passed
                 // later to ShowInterface.
                 Frm = new AuditCntrl1(fSetStatus, fGetStatus, fLoadEvent, fClear, fSaveEvent, ParentControl);

@@ -179,8 +179,9 @@ namespace AdminTools
 				ret.StartTime.Sec = 0;
 				ret.StartTime.Year = 0;
 				ret.TabIndex = 0;
-				SaveStatus(ret);
 				ret.Column = 1;
+				SaveStatus(ret);
+				RKey.Close();
 				RKey = Registry.CurrentUser.CreateSubKey(Const.REGIST_PATH);
 			}
 
@@ -672,6 +673,7 @@ namespace AdminTools
 			{
 				MessageBox.Show(e.ToString());
 			}
+			RKey.Close();
 			return ret;
 		}
 		//------------------------------------------------------------------------

@@ -93,7 +93,7 @@ namespace AdminTools
 
             // A full file, e.g. Count 1000 and 28000 bytes, has its oldest record overwritten
             // instead of growing.
-            if ((File.Length >= Count * EventSize) && (Count != -1))
+            if ((File.Length >= (long)Count * EventSize) && (Count != -1))
             {
                 // After the last record has been written, the scan wraps the position back to the
                 // oldest record, normally record 0.
@@ -536,6 +536,9 @@ namespace AdminTools
                 {
                     FilterCount++;
 
+                    // A type or role outside the listed values gets an empty cell, not the
+                    // previous row's caption.
+                    Items[0] = "";
                     switch ((eEventType)item.EventType)
                     {
                         case eEventType.Error:
@@ -554,6 +557,7 @@ namespace AdminTools
                     Items[1] = Date.ToString();
                     Items[2] = fGetItemDesc(item.ActionDesc, eSearchOn.Action);
                     Items[3] = fGetItemDesc(item.ResultDesc, eSearchOn.Result);
+                    Items[4] = "";
                     switch ((eUserType)item.UserType)
                     {
                         case eUserType.SuperVisor:

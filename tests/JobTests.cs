@@ -127,18 +127,19 @@ namespace AdminTools.Tests
             Save(1, "info", 0);
             Save(1, "error", 1, eEventType.Error);
             Show(1);
-            Setting seen = null;
+            string version = null, date = null;
             Settings(s =>
             {
-                seen = s;
+                version = Find<Label>(s, "lbVersion").Text;
+                date = Find<Label>(s, "lbProgram").Text;
                 Find<TextBox>(s, "txtCountEventOnPage").Text = "3";
                 Find<CheckBox>(s, "chkBxFilterInformation").Checked = false;
             });
             Assert.Equal(new[] { "error" }, Column(2));
             Assert.Equal(3, Stored("CountEventOnPage"));
-            Assert.Equal("1.0.1", Find<Label>(seen, "lbVersion").Text);
+            Assert.Equal("1.0.1", version);
             DateTime built = File.GetLastWriteTime(typeof(cAudit).Assembly.Location);
-            Assert.InRange(DateTime.Parse(Find<Label>(seen, "lbProgram").Text), built.AddDays(-1), built.AddDays(1));
+            Assert.InRange(DateTime.Parse(date), built.AddDays(-1), built.AddDays(1));
 
             Login(3);
             Settings(s =>

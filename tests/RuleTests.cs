@@ -84,7 +84,7 @@ namespace AdminTools.Tests
         }
 
         [Fact]
-        public void Ring_AFullPageLosesItsOldestRecord_EvenAfterAnotherPage_AndUnlimitedGrows()
+        public void Ring_AFullPageLosesItsOldestRecord_EvenAfterAnotherPage_AndUnlimitedOrLargePagesGrow()
         {
             Login(3);
             Settings(s => Find<TextBox>(s, "txtCountEventOnPage").Text = "3");
@@ -102,6 +102,15 @@ namespace AdminTools.Tests
                 Save(1, "A" + i, i);
             Assert.Equal(6, Show(1).Length);
             Assert.Equal(6 * 28, new FileInfo(PageFile(1)).Length);
+
+            Settings(s =>
+            {
+                Find<RadioButton>(s, "rdBtnMaxEventOnPage").Checked = true;
+                Find<TextBox>(s, "txtCountEventOnPage").Text = "100000000";
+            });
+            Save(3, "C1", 1);
+            Save(3, "C2", 2);
+            Assert.Equal(new[] { "C1", "C2" }, Sorted(Show(3)));
         }
 
         [Fact]
@@ -125,7 +134,7 @@ namespace AdminTools.Tests
         }
 
         [Fact]
-        public void Settings_CancelFromTheContextMenuStoresNothing_AndAUserOrOperatorCannotChangeTheSaveFlags()
+        public void Settings_CancelFromTheContextMenuStoresNothing_AndAUserOrOperatorKeepsTheSaveFlagsAndTheRoleFilters()
         {
             Login(3);
             Form opened = null;
@@ -144,7 +153,7 @@ namespace AdminTools.Tests
             {
                 Login(role);
                 Settings(s => Assert.False(Find<CheckBox>(s, "chkBxErrors").Enabled));
-                foreach (string flag in new[] { "SaveError", "SaveWarning", "SaveInformation", "SaveUser", "SaveOperator" })
+                foreach (string flag in new[] { "SaveError", "SaveWarning", "SaveInformation", "SaveUser", "SaveOperator", "FilterOperator", "FilterAdministrator", "FilterSuperVisor" })
                     Assert.True(Convert.ToBoolean(Stored(flag)), flag);
             }
         }
