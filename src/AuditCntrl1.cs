@@ -31,8 +31,8 @@ namespace AdminTools
             {
                 if (col == 0)
                 {
-                    int num = 0;
-                    int num2 = 0;
+                    int rankX = 0;
+                    int rankY = 0;
                     // Type sorts on the row icon, not on cell text. Icon 2 ranks 0, icon 1 ranks 1
                     // and icon 0 ranks 2. Any other index also ranks 0, so it ties with icon 2.
                     // Example: x with icon 0 and y with icon 2 compare as 2 against 0 and return
@@ -40,102 +40,102 @@ namespace AdminTools
                     switch (((ListViewItem)x).ImageIndex)
                     {
                         case 0:
-                            num = 2;
+                            rankX = 2;
                             break;
                         case 1:
-                            num = 1;
+                            rankX = 1;
                             break;
                         case 2:
-                            num = 0;
+                            rankX = 0;
                             break;
                     }
 
                     switch (((ListViewItem)y).ImageIndex)
                     {
                         case 0:
-                            num2 = 2;
+                            rankY = 2;
                             break;
                         case 1:
-                            num2 = 1;
+                            rankY = 1;
                             break;
                         case 2:
-                            num2 = 0;
+                            rankY = 0;
                             break;
                     }
 
-                    if (num > num2)
+                    if (rankX > rankY)
                         return 1;
-                    if (num < num2)
+                    if (rankX < rankY)
                         return -1;
-                    if (num == num2)
+                    if (rankX == rankY)
                         return 0;
                 }
 
                 if (col == 1)
                 {
-                    DateTime dateTime = default(DateTime);
-                    DateTime dateTime2 = default(DateTime);
-                    dateTime = Convert.ToDateTime(((ListViewItem)x).SubItems[col].Text);
-                    dateTime2 = Convert.ToDateTime(((ListViewItem)y).SubItems[col].Text);
+                    DateTime timeX = default(DateTime);
+                    DateTime timeY = default(DateTime);
+                    timeX = Convert.ToDateTime(((ListViewItem)x).SubItems[col].Text);
+                    timeY = Convert.ToDateTime(((ListViewItem)y).SubItems[col].Text);
                     // Dates sort newest first because y is compared to x. Convert.ToDateTime
                     // parses with the current culture, and text it cannot parse throws
                     // FormatException in the middle of the sort.
-                    return DateTime.Compare(dateTime2, dateTime);
+                    return DateTime.Compare(timeY, timeX);
                 }
 
                 if (col == 4)
                 {
-                    int num3 = 0;
-                    int num4 = 0;
+                    int rankX = 0;
+                    int rankY = 0;
                     // User type ranks by caption text looked up at sort time: user 0, operator 1,
                     // administrator 2, supervisor 3. Text matching none of them ranks 0 and ties
                     // with user rows, so these captions must match the ones used when the rows
                     // were filled.
                     if (((ListViewItem)x).SubItems[col].Text == cCaptions.GetCaption(CaptionsID.CUSER))
                     {
-                        num3 = 0;
+                        rankX = 0;
                     }
 
                     if (((ListViewItem)x).SubItems[col].Text == cCaptions.GetCaption(CaptionsID.COPERATOR))
                     {
-                        num3 = 1;
+                        rankX = 1;
                     }
 
                     if (((ListViewItem)x).SubItems[col].Text == cCaptions.GetCaption(CaptionsID.CADMINISTRATOR))
                     {
-                        num3 = 2;
+                        rankX = 2;
                     }
 
                     if (((ListViewItem)x).SubItems[col].Text == cCaptions.GetCaption(CaptionsID.CSUPERVISOR))
                     {
-                        num3 = 3;
+                        rankX = 3;
                     }
 
                     if (((ListViewItem)y).SubItems[col].Text == cCaptions.GetCaption(CaptionsID.CUSER))
                     {
-                        num4 = 0;
+                        rankY = 0;
                     }
 
                     if (((ListViewItem)y).SubItems[col].Text == cCaptions.GetCaption(CaptionsID.COPERATOR))
                     {
-                        num4 = 1;
+                        rankY = 1;
                     }
 
                     if (((ListViewItem)y).SubItems[col].Text == cCaptions.GetCaption(CaptionsID.CADMINISTRATOR))
                     {
-                        num4 = 2;
+                        rankY = 2;
                     }
 
                     if (((ListViewItem)y).SubItems[col].Text == cCaptions.GetCaption(CaptionsID.CSUPERVISOR))
                     {
-                        num4 = 3;
+                        rankY = 3;
                     }
 
-                    if (num3 > num4)
+                    if (rankX > rankY)
                         return 1;
-                    if (num3 < num4)
+                    if (rankX < rankY)
                         return -1;
-                    if (num3 == num4)
+                    if (rankX == rankY)
                         return 0;
                 }
 
@@ -522,18 +522,18 @@ namespace AdminTools
             поИмениПользователяToolStripMenuItem.Text = cCaptions.GetCaption(CaptionsID.CSORT_ON_USER_NAME);
             // fLoadEvent fills lstAction and returns the row count. With 0 the list stays hidden,
             // and the not-found label, docked beneath it, shows through.
-            int num = fLoadEvent(currSectionID, currPageID, currObjectAddress, currDeviceAdress, currDeviceIdentifier, ParentControl, lstAction);
-            if (num == 0)
+            int count = fLoadEvent(currSectionID, currPageID, currObjectAddress, currDeviceAdress, currDeviceIdentifier, ParentControl, lstAction);
+            if (count == 0)
             {
                 lstAction.Visible = false;
                 lstAction.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
-                lblCountEvents.Text = cCaptions.GetCaption(CaptionsID.CACTIONS_COUNT) + " " + num;
+                lblCountEvents.Text = cCaptions.GetCaption(CaptionsID.CACTIONS_COUNT) + " " + count;
                 return;
             }
 
             lstAction.Visible = true;
             lstAction.AutoResizeColumns(ColumnHeaderAutoResizeStyle.HeaderSize);
-            lblCountEvents.Text = cCaptions.GetCaption(CaptionsID.CACTIONS_COUNT) + " " + num;
+            lblCountEvents.Text = cCaptions.GetCaption(CaptionsID.CACTIONS_COUNT) + " " + count;
             if (currStatus.UserType == eUserType.Undefined || currStatus.UserType == eUserType.Operator)
             {
                 // Index 2 is the delete-page item, by the order of the AddRange in
@@ -762,39 +762,39 @@ namespace AdminTools
             Graphics graphics = Graphics.FromHwnd(Handle);
             for (int i = 0; i < listView.Columns.Count; i++)
             {
-                double num = 0.0;
+                double width = 0.0;
                 // Empty header or cell text is not measured and counts as width 0.
                 if (listView.Columns[i].Text != "")
                 {
                     SizeF sizeF = graphics.MeasureString(listView.Columns[i].Text, listView.Font);
-                    num = sizeF.Width;
+                    width = sizeF.Width;
                 }
 
                 for (int j = 0; j < listView.Items.Count; j++)
                 {
-                    double num2 = 0.0;
+                    double cellWidth = 0.0;
                     if (listView.Items[j].SubItems.Count <= i)
                         continue;
                     if (listView.Items[j].SubItems[i].Text != "")
                     {
-                        num2 = graphics.MeasureString(listView.Items[j].SubItems[i].Text, listView.Font).Width;
+                        cellWidth = graphics.MeasureString(listView.Items[j].SubItems[i].Text, listView.Font).Width;
                     }
 
-                    if (num2 > num)
+                    if (cellWidth > width)
                     {
-                        num = num2;
+                        width = cellWidth;
                     }
 
                     if (i == 0)
                     {
-                        num = num + ImgList_Event.ImageSize.Width + ImgList_Event.ImageSize.Width + 10;
+                        width = width + ImgList_Event.ImageSize.Width + ImgList_Event.ImageSize.Width + 10;
                     }
                     else
                     {
-                        num += 3.0;
+                        width += 3.0;
                     }
 
-                    listView.Columns[i].Width = (int)num;
+                    listView.Columns[i].Width = (int)width;
                 }
             }
         }

@@ -40,7 +40,7 @@ namespace AdminTools
 			EventID IDObj = new EventID();
 			EventDesc EventDescObj = new EventDesc();
 			Event EventInfObj = new Event();
-			if (EventSatisfact(EventObj))
+			if (IsSaveEnabled(EventObj))
 			{
 				EventDescObj.Action = EventObj.ActionDesc;
 				EventDescObj.Result = EventObj.ResultDesc;
@@ -727,7 +727,7 @@ namespace AdminTools
 			return true;
 		}
 		//------------------------------------------------------------------------
-		private bool EventSatisfact(AUDIT_EVENT Event)
+		private bool IsSaveEnabled(AUDIT_EVENT Event)
 		{
 			bool ret;
 			ret = true;

@@ -50,7 +50,7 @@ namespace AdminTools
             sKey = SectionID.ToString() + "_" + PageID.ToString() + "_" + ObjectAddress.ToString() + "_" + DeviceAddress.ToString() + "_" + DeviceIdentifier;
             // Hashing gives every key a fixed-length name with no path characters; changing the
             // key format or the hashing points existing devices at new, empty files.
-            sKey = ConvertToArray(sKey);
+            sKey = GetMD5Name(sKey);
 
             string Path;
             Path = ProgFolder + "\\AUDIT\\" + sKey + ".bin";
@@ -287,7 +287,7 @@ namespace AdminTools
         /// <summary>
         /// Returns the MD5 of the key's character bytes as 32 uppercase hex digits.
         /// </summary>
-        private string ConvertToArray(string name)
+        private string GetMD5Name(string name)
         {
             MD5 MD5CSP = new MD5CryptoServiceProvider();
             char Buff;
@@ -467,11 +467,11 @@ namespace AdminTools
 
                 if (Filter)
                 {
-                    // Stop(A, B) is true when A is at or after B, so the kept range is open: an
-                    // event exactly at StartTime or EndTime is dropped.
-                    if (currStatus.FilterTimeStart == true && Stop(currStatus.StartTime, item.DT) == true)
+                    // IsAtOrAfter(A, B) is true when A is at or after B, so the kept range is open:
+                    // an event exactly at StartTime or EndTime is dropped.
+                    if (currStatus.FilterTimeStart == true && IsAtOrAfter(currStatus.StartTime, item.DT) == true)
                         Filter = false;
-                    if (currStatus.FilterTimeEnd == true && Filter && Stop(item.DT, currStatus.EndTime) == true)
+                    if (currStatus.FilterTimeEnd == true && Filter && IsAtOrAfter(item.DT, currStatus.EndTime) == true)
                         Filter = false;
                 }
 
@@ -628,7 +628,7 @@ namespace AdminTools
             for (int i = 0; i < Count; i++)
             {
                 Current = GetItemEvent(i);
-                if (Stop(Last.DT, Current.DT) == true)
+                if (IsAtOrAfter(Last.DT, Current.DT) == true)
                     return (i * EventSize);
                 Last = Current;
             }
@@ -640,7 +640,7 @@ namespace AdminTools
         /// <summary>
         /// True when A is at or after B, comparing Year down to MSec; equal times give true.
         /// </summary>
-        private bool Stop(DATETIME A, DATETIME B)
+        private bool IsAtOrAfter(DATETIME A, DATETIME B)
         {
             if (A.Year > B.Year) { return true; }
             if (A.Year != B.Year) { return false; }

@@ -65,26 +65,26 @@ namespace AdminTools
                 Directory.CreateDirectory(CurrFullPath);
             }
             //create and check the files.
-            if (!File.Exists(CurrFullPath + ConvertToArray("Action") + ".bin"))
+            if (!File.Exists(CurrFullPath + GetMD5Name("Action") + ".bin"))
             {
-                FileStream TmpFile = File.Create(CurrFullPath + ConvertToArray("Action") + ".bin");
+                FileStream TmpFile = File.Create(CurrFullPath + GetMD5Name("Action") + ".bin");
                 TmpFile.Close();
             }
-            if (!File.Exists(CurrFullPath + ConvertToArray("Result") + ".bin"))
+            if (!File.Exists(CurrFullPath + GetMD5Name("Result") + ".bin"))
             {
-                FileStream TmpFile = File.Create(CurrFullPath + ConvertToArray("Result") + ".bin");
+                FileStream TmpFile = File.Create(CurrFullPath + GetMD5Name("Result") + ".bin");
                 TmpFile.Close();
             }
-            if (!File.Exists(CurrFullPath + ConvertToArray("User") + ".bin"))
+            if (!File.Exists(CurrFullPath + GetMD5Name("User") + ".bin"))
             {
-                FileStream TmpFile = File.Create(CurrFullPath + ConvertToArray("User") + ".bin");
+                FileStream TmpFile = File.Create(CurrFullPath + GetMD5Name("User") + ".bin");
                 TmpFile.Close();
             }
             // The hashed names must come out the same on every run, or files already written would
             // no longer be found.
-            ResultFile = new cIDFile(CurrFullPath + ConvertToArray("Result") + ".bin");
-            ActionFile = new cIDFile(CurrFullPath + ConvertToArray("Action") + ".bin");
-            UserFile = new cIDFile(CurrFullPath + ConvertToArray("User") + ".bin");
+            ResultFile = new cIDFile(CurrFullPath + GetMD5Name("Result") + ".bin");
+            ActionFile = new cIDFile(CurrFullPath + GetMD5Name("Action") + ".bin");
+            UserFile = new cIDFile(CurrFullPath + GetMD5Name("User") + ".bin");
             ActionList = ActionFile.ReadFromFile();
             ResultList = ResultFile.ReadFromFile();
             UserList = UserFile.ReadFromFile();
@@ -210,7 +210,7 @@ namespace AdminTools
         /// Builds a file name as the uppercase hex of an MD5 hash. MD5 yields 16 bytes, so the name
         /// is always 32 characters, whatever the length of name.
         /// </summary>
-        private unsafe String ConvertToArray(String name)
+        private unsafe String GetMD5Name(String name)
         {
 
             MD5 md5 = new MD5CryptoServiceProvider();
