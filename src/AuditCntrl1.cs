@@ -73,10 +73,8 @@ namespace AdminTools
 
                 if (col == 1)
                 {
-                    DateTime timeX = default(DateTime);
-                    DateTime timeY = default(DateTime);
-                    timeX = Convert.ToDateTime(((ListViewItem)x).SubItems[col].Text);
-                    timeY = Convert.ToDateTime(((ListViewItem)y).SubItems[col].Text);
+                    DateTime timeX = Convert.ToDateTime(((ListViewItem)x).SubItems[col].Text);
+                    DateTime timeY = Convert.ToDateTime(((ListViewItem)y).SubItems[col].Text);
                     // Dates sort newest first because y is compared to x. Convert.ToDateTime
                     // parses with the current culture, and text it cannot parse throws
                     // FormatException in the middle of the sort.
@@ -700,8 +698,7 @@ namespace AdminTools
 
         private void grpBorder_Resize(object sender, EventArgs e)
         {
-            Point location = default(Point);
-            location = Location;
+            Point location = Location;
             lblActionIsNotFound.Location.Offset(location.X / 2, location.Y / 2);
         }
 

@@ -158,7 +158,7 @@ namespace AdminTools
        
             // -1 is the "unlimited, manual delete" marker, and OK stores -1 back when that radio
             // button is chosen.
-            if (currStatus.CountEventOnPage != (Int32)(-1))
+            if (currStatus.CountEventOnPage != -1)
             {
                 txtCountEventOnPage.Text = currStatus.CountEventOnPage.ToString();
                 rdBtnMaxEventOnPage.Checked = true;

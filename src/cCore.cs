@@ -79,9 +79,8 @@ namespace AdminTools
 			int[] FilterAction = new int[0];
 			int[] FilterResult = new int[0];
 			int[] FilterUser = new int[0];
-			int ret;
 			// If a device or page has no file yet, the result is 0 and no filter search runs.
-			if ((int)EventFile.OpenFile(SectionID, PageID, ObjectAddress, DeviceAddress, DeviceIdentifier, false) == (int)Errors.FileNotFound)
+			if (EventFile.OpenFile(SectionID, PageID, ObjectAddress, DeviceAddress, DeviceIdentifier, false) == Errors.FileNotFound)
 			{
 				return 0;
 			}
@@ -97,8 +96,7 @@ namespace AdminTools
 			{
 				FilterUser = IDManager.SearchItems(currStatus.SearchInfUser, eSearchOn.User);
 			}
-			ret = EventFile.GetEvents(currStatus, FilterAction, FilterResult, FilterUser, Table, Owner);
-			return ret;
+			return EventFile.GetEvents(currStatus, FilterAction, FilterResult, FilterUser, Table, Owner);
 		}
 		//------------------------------------------------------------------------
 		public Status GetStatus()

@@ -87,9 +87,7 @@ namespace AdminTools
         /// </summary>
         public void SaveEvent(Event obj, int Count)
         {
-            byte[] Buff = new byte[0];
-
-            Buff = Serialize(obj);
+            byte[] Buff = Serialize(obj);
 
             // A full file, e.g. Count 1000 and 28000 bytes, has its oldest record overwritten
             // instead of growing.
@@ -300,7 +298,7 @@ namespace AdminTools
                 Buff = name[i];
                 for (n = 0; n < Marshal.SizeOf(Buff); n++)
                 {
-                    NewName[Pos] = (byte)((Int32)Buff >> (Int32)n * 8);
+                    NewName[Pos] = (byte)(Buff >> n * 8);
                     Pos++;
                 }
             }
@@ -553,7 +551,7 @@ namespace AdminTools
                     }
                     // Stored fields must form a valid date, otherwise this constructor throws
                     // ArgumentOutOfRangeException.
-                    DateTime Date = new DateTime((int)item.DT.Year, (int)item.DT.Month, (int)item.DT.Day, (int)item.DT.Hour, (int)item.DT.Min, (int)item.DT.Sec, (int)item.DT.MSec);
+                    DateTime Date = new DateTime(item.DT.Year, item.DT.Month, item.DT.Day, item.DT.Hour, item.DT.Min, item.DT.Sec, item.DT.MSec);
                     Items[1] = Date.ToString();
                     Items[2] = fGetItemDesc(item.ActionDesc, eSearchOn.Action);
                     Items[3] = fGetItemDesc(item.ResultDesc, eSearchOn.Result);

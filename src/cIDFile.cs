@@ -21,7 +21,7 @@ namespace AdminTools
         }
         public string[] ReadFromFile()
         {
-            StreamReader TF = new StreamReader(Path, Encoding.Unicode); ;
+            StreamReader TF = new StreamReader(Path, Encoding.Unicode);
             int Count = 0;
             string[] CopyData = new string[1];
             string[] Data = new string[0];
@@ -65,9 +65,7 @@ namespace AdminTools
         public int[] GetIndex(string Search)
         {
             int[] Result = new int[0];
-            string[] Data = new string[0];
-
-            Data = ReadFromFile();
+            string[] Data = ReadFromFile();
 
             for (int i = 0; i < Data.Length; i++)
             {

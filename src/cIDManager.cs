@@ -98,9 +98,8 @@ namespace AdminTools
         {
             EventID tmpEvent = new EventID();
             String[] HelpList = new String[0];
-            int itmIndex = 0;
             //Check if the items is basically in the current list.
-            itmIndex = SearchID(ActionList, Evnt.Action);
+            int itmIndex = SearchID(ActionList, Evnt.Action);
             if (itmIndex == -1)
             {
                 // The file gets the new text first, and the list then gets it in the last slot.
@@ -119,7 +118,6 @@ namespace AdminTools
             {
                 tmpEvent.Action = itmIndex;
             }
-            itmIndex = 0;
             itmIndex = SearchID(ResultList, Evnt.Result);
             if (itmIndex == -1)
             {
@@ -128,13 +126,12 @@ namespace AdminTools
                 ResultList = new String[HelpList.Length + 1];
                 Array.Copy(HelpList, ResultList, HelpList.Length);
                 ResultList[ResultList.Length - 1] = Evnt.Result;
-                tmpEvent.Result = ResultList.Length - 1; ;
+                tmpEvent.Result = ResultList.Length - 1;
             }
             else
             {
                 tmpEvent.Result = itmIndex;
             }
-            itmIndex = 0;
             itmIndex = SearchID(UserList, Evnt.User);
             if (itmIndex == -1)
             {
