@@ -672,14 +672,14 @@ namespace AdminTools
             // Button2 makes No the default, so pressing Enter does not delete the page.
             if (MessageBox.Show(cCaptions.GetCaption(CaptionsID.CMESSAGE_ALL_ACTIONS_DEL), cCaptions.GetCaption(CaptionsID.CWARNINGS), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
-                // EventType 1 and the current user's name and type are recorded with the deletion,
+                // A warning with the current user's name and type is recorded with the deletion,
                 // timed with local DateTime.Now.
                 AUDIT_EVENT eventInfo = default(AUDIT_EVENT);
                 eventInfo.ActionDesc = cCaptions.GetCaption(CaptionsID.CDELETE_ALL_ACTIONS_ON_PAGE);
                 eventInfo.DeviceAddress = currDeviceAdress;
                 eventInfo.DeviceIdentifier = currDeviceIdentifier;
                 eventInfo.DT = DateTime.Now;
-                eventInfo.EventType = 1;
+                eventInfo.EventType = (byte)eEventType.Warning;
                 eventInfo.ObjectAddress = currObjectAddress;
                 eventInfo.PageID = currPageID;
                 eventInfo.ResultDesc = cCaptions.GetCaption(CaptionsID.R_OK);

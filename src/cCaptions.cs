@@ -83,9 +83,9 @@ namespace AdminTools
             int ID = (int)CapID;
             // Both buffers hold 512 NUL characters, the size reported to the host through
             // MAX_STRING_LEN.
-            string StrDesc = new string('\0', 512);
+            string StrDesc = new string('\0', (int)MAX_STRING_LEN);
             IntPtr pStrDesc;
-            string StrRes = new string('\0', 512);
+            string StrRes = new string('\0', (int)MAX_STRING_LEN);
             IntPtr pStrRes;
             int IResult = 0;
 

@@ -116,7 +116,7 @@ namespace AdminTools
 			RegistryKey RKey;
 			string[] ValueNames;
 			bool FRun = false;
-			RKey = Registry.CurrentUser.CreateSubKey(@"Software\Device managment\Audit");
+			RKey = Registry.CurrentUser.CreateSubKey(Const.REGIST_PATH);
 			ValueNames=RKey.GetValueNames();
 			ret.UserName = username;
 			try
@@ -678,7 +678,7 @@ namespace AdminTools
 		private bool SaveStatus(Status status)
 		{
 			RegistryKey RKey;
-			RKey = Registry.CurrentUser.CreateSubKey(@"Software\Device managment\Audit");
+			RKey = Registry.CurrentUser.CreateSubKey(Const.REGIST_PATH);
 			RKey.SetValue("FRun",status.FRun);
 			RKey.SetValue("CountEventOnPage", status.CountEventOnPage);
 			RKey.SetValue("FilterAdministrator",status.FilterAdministrator);

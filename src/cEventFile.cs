@@ -19,7 +19,7 @@ namespace AdminTools
         /// Must equal the byte count Serialize returns; record i starts at i * EventSize, e.g.
         /// record 3 at byte 84.
         /// </summary>
-        private const int EventSize = 28;
+        private const int EventSize = Const.EVENT_LENGTH;
 
         private FileInfo FInfo;
         private FileStream File;

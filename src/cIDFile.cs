@@ -30,7 +30,7 @@ namespace AdminTools
             {
                 Buff = TF.ReadLine();
                 // Reading ends at end of file or at the 1024-line cap; later lines are ignored.
-                if ((Buff == null) || (Count >= 1024))
+                if ((Buff == null) || (Count >= Const.MAX_ITEM_COUNT))
                     break;
 
                 Count += 1;
